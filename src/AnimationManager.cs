@@ -1,0 +1,9 @@
+using UnityEngine;
+
+public class AnimationManager : MonoBehaviour
+{
+    public void Buy(GameObject pack)
+    {
+        PlayerPrefs.SetInt(pack.name, 1);
+    }
+}
