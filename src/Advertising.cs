@@ -95,10 +95,10 @@ public class Advertising : AnimationManager
                 {
                     return false;
                 }
-            // An undetermined result counts as offline, the same as an error.
+            // An undetermined result (the test still runs) counts as online; the ad's readiness decides.
             case ConnectionTesterStatus.Undetermined:
                 {
-                    return false;
+                    return true;
                 }
         }
         return true;

@@ -24,7 +24,7 @@ public class AdvertisingTests
     public void RefusesWhenNotReadyOrOffline()
     {
         Assert.StartsWith("Реклама не готова к показу!", Press("NotReady", Online));
-        Assert.StartsWith("Нет интернет соединения!", Press("Offline", ConnectionTesterStatus.Undetermined, "rewardedVideo"));
+        Assert.StartsWith("Нет интернет соединения!", Press("Offline", ConnectionTesterStatus.Error, "rewardedVideo"));
         Assert.Equal(0, PlayerPrefs.GetInt("NotReady") + PlayerPrefs.GetInt("Offline"));
     }
 
